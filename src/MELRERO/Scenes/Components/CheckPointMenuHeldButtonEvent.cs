@@ -1,7 +1,5 @@
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Injection;
 using System;
-using Il2CppInterop.Runtime.Attributes;
 using MELRERO.Scenes.ApplicationBusinessRules;
 using MELRERO.Scenes.InterfaceAdapters.ViewInterfaces;
 namespace MELRERO.Scenes.Components;

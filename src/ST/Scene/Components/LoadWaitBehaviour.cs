@@ -2,10 +2,8 @@ using UnityEngine;
 using Doozy.Engine.UI;
 using ST.Scene.View;
 using Cysharp.Threading.Tasks;
-using Cysharp.Threading.Tasks.Triggers;
 using Zenject;
 using UnityEngine.InputSystem;
-using ST.Inputs.Domain;
 
 namespace ST.Scene.Components
 {

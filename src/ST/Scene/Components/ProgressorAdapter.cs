@@ -37,6 +37,18 @@ namespace ST.Scene.Components
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
+        [Il2CppInterop.Common.Attributes.CallerCount(0)]
+        public virtual unsafe void Report(float value)
+        {
+            Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this);
+            // The one float argument is passed by its address, as value-type arguments are.
+            System.IntPtr* arguments = stackalloc System.IntPtr[1];
+            *arguments = (System.IntPtr)(&value);
+            System.IntPtr exception;
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(ProgressorAdapter.NativeMethodInfoPtr_Report_Public_Virtual_Final_New_Void_Single_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)arguments, out exception);
+            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
+        }
+
         [Il2CppInterop.Common.Attributes.CallerCount(290)]
         [Il2CppInterop.Common.Attributes.CachedScanResults(RefRangeStart = 19025, RefRangeEnd = 19315, XrefRangeStart = 19025, XrefRangeEnd = 19315, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
         public unsafe ProgressorAdapter() : this(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppInterop.Runtime.Il2CppClassPointerStore<ProgressorAdapter>.NativeClassPtr))

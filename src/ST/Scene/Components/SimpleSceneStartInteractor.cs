@@ -2,7 +2,6 @@ using Cysharp.Threading.Tasks;
 using ST.Scene.ABR;
 using System;
 using ST.Scenes.ApplicationBusinessRules;
-using ST.Scenes.ApplicationBusinessRules.Presenter;
 using UnityEngine;
 using Zenject;
 using Object = UnityEngine.Object;
@@ -34,11 +33,11 @@ namespace ST.Scene.Components
             var ticketOfCurrentScene = await currentSceneState.GetCurrentLoadTicket();
             // Forget() lets the fade-out run while the next scene preloads, so the two overlap
             // instead of the preload waiting for the fade.
-            fadeOut.FadeOutCore(0.1f).ConvertToUniTask().Forget();
+            fadeOut.FadeOut(default, 0.1f).Forget();
             var ticketOfNextScene = await _preLoadSceneInteractor.PreLoadScene(ticketOfCurrentScene);
             ticketOfNextScene.LoadTicket(ticketOfCurrentScene);
             // The fade-in result is not awaited, so Release can begin before the fade finishes.
-            fadeIn.FadeIn(0.1f, progress => { });
+            fadeIn.FadeIn(default, 0.1f);
             await ticketOfNextScene.Release(ticketOfCurrentScene, ticketOfNextScene);
         }
     }

@@ -2,13 +2,9 @@ using System;
 using Cysharp.Threading.Tasks;
 using UnityEngine;
 using Zenject;
-using UnityEngine.UI;
 using UnityEngine.InputSystem;
-using UnityEngine.InputSystem.UI;
 using ST.Scene.ABR;
-using ST.Inputs.Domain;
 using System.Threading;
-using ST.Save.ABR;
 
 namespace ST.Scenes.InterfaceAdapters
 {
@@ -16,7 +12,7 @@ namespace ST.Scenes.InterfaceAdapters
     /// Fade helper that places overlay instances of the prefab on the given canvas and starts a
     /// fade on each.
     /// </summary>
-    public class SimpleFade
+    public class SimpleFade : IFadeIn, IFadeOut
     {
         #region Attributes
         public GameObject _fadePrefab;
@@ -32,6 +28,7 @@ namespace ST.Scenes.InterfaceAdapters
             // Every call instantiates a new overlay, so repeated fades stack overlays on the
             // canvas.
             GameObject loader = GameObject.Instantiate(_fadePrefab);
+            _instance = loader;
             // SetParent keeps the world position by default, so the overlay keeps where it was
             // instantiated rather than taking canvas-local layout.
             loader.transform.SetParent(_canvas.transform);
@@ -48,6 +45,7 @@ namespace ST.Scenes.InterfaceAdapters
         public async virtual UniTask FadeIn()
         {
             GameObject loader = GameObject.Instantiate(_fadePrefab);
+            _instance = loader;
             loader.transform.SetParent(_canvas.transform);
 
             SimpleFadeManager sfm = loader.GetComponent<SimpleFadeManager>();
@@ -67,6 +65,7 @@ namespace ST.Scenes.InterfaceAdapters
         public virtual async UniTask FadeOut(CancellationToken cancellationToken)
         {
             GameObject loader = GameObject.Instantiate(_fadePrefab);
+            _instance = loader;
             loader.transform.SetParent(_canvas.transform);
 
             SimpleFadeManager sfm = loader.GetComponent<SimpleFadeManager>();
@@ -77,6 +76,7 @@ namespace ST.Scenes.InterfaceAdapters
         public virtual async UniTask FadeIn(CancellationToken cancellationToken)
         {
             GameObject loader = GameObject.Instantiate(_fadePrefab);
+            _instance = loader;
             loader.transform.SetParent(_canvas.transform);
 
             SimpleFadeManager sfm = loader.GetComponent<SimpleFadeManager>();
@@ -90,6 +90,7 @@ namespace ST.Scenes.InterfaceAdapters
         public async virtual UniTask FadeOut(CancellationToken cancellationToken, float length)
         {
             GameObject loader = GameObject.Instantiate(_fadePrefab);
+            _instance = loader;
             loader.transform.SetParent(_canvas.transform);
 
             SimpleFadeManager sfm = loader.GetComponent<SimpleFadeManager>();
@@ -103,6 +104,7 @@ namespace ST.Scenes.InterfaceAdapters
         public async virtual UniTask FadeIn(CancellationToken cancellationToken, float length)
         {
             GameObject loader = GameObject.Instantiate(_fadePrefab);
+            _instance = loader;
             loader.transform.SetParent(_canvas.transform);
 
             SimpleFadeManager sfm = loader.GetComponent<SimpleFadeManager>();

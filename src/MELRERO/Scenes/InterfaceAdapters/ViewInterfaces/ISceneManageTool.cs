@@ -1,8 +1,6 @@
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Injection;
 using Il2CppInterop.Runtime.InteropTypes;
 using System;
-using Il2CppInterop.Runtime.Attributes;
 namespace MELRERO.Scenes.InterfaceAdapters.ViewInterfaces;
 
 /// <summary>

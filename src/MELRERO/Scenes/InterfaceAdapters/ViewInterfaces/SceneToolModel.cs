@@ -1,8 +1,5 @@
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Injection;
 using System;
-using Il2CppInterop.Runtime.Attributes;
-using Il2CppInterop.Runtime.InteropTypes.Fields;
 namespace MELRERO.Scenes.InterfaceAdapters.ViewInterfaces;
 
 /// <summary>

@@ -1,0 +1,6 @@
+namespace ST.Scenes.ApplicationBusinessRules.GatewayInterfaces
+{
+    public interface ISceneTypeGateWay
+    {
+    }
+}
