@@ -41,7 +41,7 @@ namespace Il2CppInterop.Runtime
         }
     }
 
-    public class Il2CppException(IntPtr exception) : Exception(Message(exception))
+    public class Il2CppException(IntPtr exception) : Exception(NativeMessage(exception))
     {
         public static void RaiseExceptionIfNecessary(IntPtr returnedException)
         {
@@ -49,7 +49,7 @@ namespace Il2CppInterop.Runtime
                 throw new Il2CppException(returnedException);
         }
 
-        private static unsafe string Message(IntPtr exception) =>
+        private static unsafe string NativeMessage(IntPtr exception) =>
             IL2CPP.Il2CppStringToManaged(*(IntPtr*)(exception + NativeRuntime.ClassOf(exception).FindField("_message").Offset));
     }
 }
