@@ -23,7 +23,7 @@ internal sealed class NativeClass(string assembly, string ns, string name, Nativ
 
     public NativeClass Field(string fieldName, int size = 8, bool isStatic = false)
     {
-        var field = new NativeField(this, fieldName, isStatic ? 0 : Size, isStatic);
+        var field = new NativeField(fieldName, isStatic ? 0 : Size);
         field.Handle = NativeRuntime.NewHandle(field);
         if (!isStatic)
             Size += (size + 7) & ~7;
@@ -46,12 +46,11 @@ internal sealed class NativeClass(string assembly, string ns, string name, Nativ
     public NativeMethod ByName(string methodName) => Methods.Find(m => m.Name == methodName);
 }
 
-internal sealed class NativeField(NativeClass owner, string name, int offset, bool isStatic)
+/// <summary>An instance field at its offset, or a static field with its one slot.</summary>
+internal sealed class NativeField(string name, int offset)
 {
-    public readonly NativeClass Owner = owner;
     public readonly string Name = name;
     public readonly int Offset = offset;
-    public readonly bool IsStatic = isStatic;
     public IntPtr Slot, Handle;
 }
 
