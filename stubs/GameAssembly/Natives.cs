@@ -199,7 +199,7 @@ internal static unsafe class Natives
 
     private static IntPtr Arg(void** args, int index) => (IntPtr)args[index];
 
-    private static IntPtr Address(IntPtr obj, string field) => obj + NativeRuntime.ClassOf(obj).FindField(field).Offset;
+    private static IntPtr Address(IntPtr obj, string field) => NativeRuntime.FieldAddress(obj, field);
 
     private static IntPtr Get(IntPtr obj, string field) => *(IntPtr*)Address(obj, field);
 

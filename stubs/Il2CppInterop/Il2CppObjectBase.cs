@@ -50,7 +50,7 @@ namespace Il2CppInterop.Runtime
         }
 
         private static unsafe string NativeMessage(IntPtr exception) =>
-            IL2CPP.Il2CppStringToManaged(*(IntPtr*)(exception + NativeRuntime.ClassOf(exception).FindField("_message").Offset));
+            IL2CPP.Il2CppStringToManaged(*(IntPtr*)NativeRuntime.FieldAddress(exception, "_message"));
     }
 }
 

@@ -34,7 +34,7 @@ internal sealed class NativeClass(string assembly, string ns, string name, Nativ
     public NativeClass Method(int token, string methodName, NativeBody body, NativeMethod overrides = null)
     {
         var method = new NativeMethod(this, token, methodName, body, overrides, []);
-        NativeRuntime.Register(method.Handle, method);
+        method.Handle = NativeRuntime.NewHandle(method);
         Methods.Add(method);
         return this;
     }
@@ -63,12 +63,12 @@ internal sealed class NativeMethod(NativeClass owner, int token, string name, Na
     public readonly NativeMethod Overrides = overrides;
     /// <summary>The classes a generic method was closed over; empty for an open or plain method.</summary>
     public readonly IntPtr[] TypeArguments = typeArguments;
-    public readonly IntPtr Handle = NativeRuntime.NewHandle(null);
+    public IntPtr Handle;
 
     public NativeMethod Close(IntPtr[] types)
     {
         var closed = new NativeMethod(Owner, Token, Name, Body, Overrides, types);
-        NativeRuntime.Register(closed.Handle, closed);
+        closed.Handle = NativeRuntime.NewHandle(closed);
         return closed;
     }
 }
@@ -92,8 +92,7 @@ internal static unsafe class NativeRuntime
     public static IntPtr NewHandle(object target)
     {
         var handle = (IntPtr)Interlocked.Add(ref lastHandle, 16);
-        if (target != null)
-            Register(handle, target);
+        Handles[handle] = target;
         return handle;
     }
 
@@ -106,8 +105,6 @@ internal static unsafe class NativeRuntime
             Classes.Add(klass);
         return klass;
     }
-
-    public static void Register(IntPtr handle, object target) => Handles[handle] = target;
 
     public static T Get<T>(IntPtr handle) where T : class => Handles.GetValueOrDefault(handle) as T;
 
@@ -125,6 +122,8 @@ internal static unsafe class NativeRuntime
                 return klass;
         return null;
     }
+
+    public static IntPtr FieldAddress(IntPtr obj, string field) => obj + ClassOf(obj).FindField(field).Offset;
 
     public static NativeClass ClassOf(IntPtr obj) =>
         obj == IntPtr.Zero ? throw new NullReferenceException("Object reference not set to an instance of an object.") : Get<NativeClass>(*(IntPtr*)obj);
@@ -164,7 +163,7 @@ internal static unsafe class NativeRuntime
     public static IntPtr NewException(string message)
     {
         var exception = New(FindClass("mscorlib.dll", "System", "Exception"));
-        *(IntPtr*)(exception + ClassOf(exception).FindField("_message").Offset) = IL2CPP.ManagedStringToIl2Cpp(message);
+        *(IntPtr*)FieldAddress(exception, "_message") = IL2CPP.ManagedStringToIl2Cpp(message);
         return exception;
     }
 
