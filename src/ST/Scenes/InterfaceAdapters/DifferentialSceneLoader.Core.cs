@@ -39,9 +39,9 @@ namespace ST.Scenes.InterfaceAdapters
 
             foreach (var scene in loadData.LoadScenes)
             {
-                // A forced reload is skipped here while the scene is still listed, because only
-                // absent names are queued.
-                if (_sceneManageTool.Scenes.All(s => s.Name != scene.SceneName))
+                // A forced reload is skipped here while the scene is still open (listed and valid),
+                // because only names that are not open are queued.
+                if (_sceneManageTool.Scenes.All(s => s.Name != scene.SceneName || !s.IsValid()))
                     _sceneManageTool.GetSceneAssetName(scene.SceneName).LoadScene(scene.LoadSceneMode);
             }
             // Removals and loads are only queued above; this await runs them and reports progress.
