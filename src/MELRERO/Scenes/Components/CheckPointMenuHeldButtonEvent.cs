@@ -35,16 +35,14 @@ public CheckPointMenuHeldButtonEvent(IntPtr pointer) : base(pointer) { }
 	{
 		get
 		{
-			var __this = this;
-			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(__this);
+			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			var __fieldPtr = (IntPtr)((byte*)__pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__checkPointMenuController));
 			var __fieldValue = *(System.IntPtr*)__fieldPtr;
 			return __fieldValue == (IntPtr)0 ? null : new MELRERO.Scenes.ApplicationBusinessRules.ICheckPointMenuController(__fieldValue);
 		}
 		set
 		{
-			var __this = this;
-			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(__this);
+			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			var __fieldPtr = (IntPtr)((byte*)__pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__checkPointMenuController));
 			IL2CPP.il2cpp_gc_wbarrier_set_field(__pointer, __fieldPtr, IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
@@ -56,12 +54,11 @@ public CheckPointMenuHeldButtonEvent(IntPtr pointer) : base(pointer) { }
 	[global::Il2CppInterop.Common.Attributes.CallerCount(152)]
 	public unsafe CheckPointMenuHeldButtonEvent(MELRERO.Scenes.ApplicationBusinessRules.ICheckPointMenuController checkPointMenuController) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CheckPointMenuHeldButtonEvent>.NativeClassPtr))
 	{
-		var __this = this;
 		var __args = stackalloc System.IntPtr[1];
 		// A null controller is passed as a zero pointer; this wrapper does not reject it.
 		__args[0] = IL2CPP.Il2CppObjectBaseToPtr(checkPointMenuController);
 		var __exception_object = default(System.IntPtr);
-		var ret = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_ICheckPointMenuController_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(__this), (void**)__args, out __exception_object);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_ICheckPointMenuController_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out __exception_object);
 		// Any exception thrown by the native constructor surfaces here, after the object has
 		// already been allocated.
 		global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(__exception_object);
@@ -73,9 +70,8 @@ public CheckPointMenuHeldButtonEvent(IntPtr pointer) : base(pointer) { }
 	[global::Il2CppInterop.Common.Attributes.CallerCount(0)]
 	public virtual unsafe void CallHeldButtonEvent()
 	{
-		var __this = this;
 		var __exception_object = default(System.IntPtr);
-		var __this_pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(__this);
+		var __this_pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		// Invokes the method pointer directly without a virtual lookup, so an override in a native
 		// subclass is not reached through this call.
 		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_CallHeldButtonEvent_Public_Virtual_Final_New_Void_0, __this_pointer, null, out __exception_object);

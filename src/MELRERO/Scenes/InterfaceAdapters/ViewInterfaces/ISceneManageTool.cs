@@ -27,14 +27,14 @@ public ISceneManageTool(IntPtr pointer) : base(pointer) { }
 	[global::Il2CppInterop.Common.Attributes.CallerCount(0)]
 	public unsafe virtual global::Il2CppSystem.Collections.Generic.IEnumerable<global::MELRERO.Scenes.InterfaceAdapters.ViewInterfaces.SceneToolModel> GetAllScene()
 	{
-		var __this = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		System.IntPtr ret;
+		global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		System.IntPtr __exception_object;
 		// The virtual slot is resolved on the actual object, so an implementing type's GetAllScene
 		// runs rather than the abstract declaration.
-		var asPtr = global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetAllScene_Public_Abstract_Virtual_New_IEnumerable_1_SceneToolModel_0), global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out ret);
-		// A native exception stored in ret is rethrown here as a managed exception before the
-		// result is used.
-		global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ret);
+		var asPtr = global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_object_get_virtual_method(global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetAllScene_Public_Abstract_Virtual_New_IEnumerable_1_SceneToolModel_0), global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out __exception_object);
+		// A native exception stored in __exception_object is rethrown here as a managed exception
+		// before the result is used.
+		global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(__exception_object);
 		// A zero pointer maps to null, so callers must handle a null sequence as well as an empty
 		// one.
 		return asPtr == (IntPtr)0 ? null : new global::Il2CppSystem.Collections.Generic.IEnumerable<global::MELRERO.Scenes.InterfaceAdapters.ViewInterfaces.SceneToolModel>(asPtr);

@@ -32,8 +32,7 @@ public SceneToolModel(IntPtr pointer) : base(pointer) { }
 	{
 		get
 		{
-			var __this = this;
-			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(__this);
+			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Field address is the object base plus the runtime-reported offset; it is recomputed
 			// on each access instead of being cached.
 			var __fieldPtr = (IntPtr)((byte*)__pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Name));
@@ -43,8 +42,7 @@ public SceneToolModel(IntPtr pointer) : base(pointer) { }
 		}
 		set
 		{
-			var __this = this;
-			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(__this);
+			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			var __fieldPtr = (IntPtr)((byte*)__pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_Name));
 			// Stores through the GC write barrier so the collector tracks the new string
 			// reference; a raw pointer write would bypass it.
@@ -56,16 +54,14 @@ public SceneToolModel(IntPtr pointer) : base(pointer) { }
 	{
 		get
 		{
-			var __this = this;
-			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(__this);
+			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			var __fieldPtr = (IntPtr)((byte*)__pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_IsSubScene));
 			// A plain bool field, with no barrier needed since it holds no reference.
 			return *(bool*)__fieldPtr;
 		}
 		set
 		{
-			var __this = this;
-			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(__this);
+			var __pointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			var __fieldPtr = (IntPtr)((byte*)__pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_IsSubScene));
 			*(bool*)__fieldPtr = value;
 		}
