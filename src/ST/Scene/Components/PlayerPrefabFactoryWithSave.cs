@@ -29,23 +29,21 @@ namespace ST.Scene.Components
             : this(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(
                 Il2CppInterop.Runtime.Il2CppClassPointerStore<PlayerPrefabFactoryWithSave>.NativeClassPtr))
         {
-            IntPtr ptr = default(IntPtr);
             // The native constructor takes its two arguments as an array of object pointers, in
             // declared order: slot 0 is the scene factory and slot 1 is the save data. Swapping
             // them would pass each object where the other type is expected.
-            void** intPtr = stackalloc void*[2];
-            *intPtr = (void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(prefabFactoryAcrossScene);
-            *(IntPtr*)((ulong)intPtr + (ulong)1 * (ulong)sizeof(IntPtr)) =
-                Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(currentSaveData);
+            void** arguments = stackalloc void*[2];
+            arguments[0] = (void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(prefabFactoryAcrossScene);
+            arguments[1] = (void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(currentSaveData);
             // The managed wrapper already points at a fresh native object from il2cpp_object_new.
             // This call runs the native constructor body on it, which is where the two fields get
             // their values.
-            IntPtr intPtr2 = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
                 PlayerPrefabFactoryWithSave.NativeMethodInfoPtr__ctor_Public_Void_PrefabFactoryAcrossScene_CurrentSaveData_0,
-                Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out ptr);
-            // A native exception is reported through ptr, not thrown. Checking it here rethrows it
-            // on the managed side before a half-built object is used.
-            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+                Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), arguments, out IntPtr exception);
+            // A native exception is reported through the out argument, not thrown. Checking it here
+            // rethrows it on the managed side before a half-built object is used.
+            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(0)]
@@ -56,17 +54,14 @@ namespace ST.Scene.Components
             // This call's result is discarded. It only makes a disposed or null wrapper fail
             // before the native call.
             Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr ptr = default(IntPtr);
             // Create takes no arguments, so a null argument array is passed.
-            void** ptr2 = null;
             IntPtr intPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
                 PlayerPrefabFactoryWithSave.NativeMethodInfoPtr_Create_Public_Virtual_Final_New_GameObject_0,
-                Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, out ptr);
-            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
-            IntPtr intPtr2 = intPtr;
+                Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out IntPtr exception);
+            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
             // A zero pointer from the native Create becomes null rather than a wrapper around
             // nothing. Callers must handle a null GameObject.
-            return (intPtr != IntPtr.Zero) ? new GameObject(intPtr2) : null;
+            return (intPtr != IntPtr.Zero) ? new GameObject(intPtr) : null;
         }
 
         /// <summary>

@@ -37,17 +37,14 @@ namespace ST.Scene.Components
         public virtual unsafe GameObject Create()
         {
             Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr ptr = default(IntPtr);
-            void** ptr2 = null;
             IntPtr intPtr = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
                 PrefabFactoryAcrossScene.NativeMethodInfoPtr_Create_Public_Virtual_Final_New_GameObject_0,
-                Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, out ptr);
-            // Native exceptions come back through ptr and are rethrown here before the result
-            // pointer is touched.
-            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
-            IntPtr intPtr2 = intPtr;
+                Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out IntPtr exception);
+            // Native exceptions come back through the out argument and are rethrown here before the
+            // result pointer is touched.
+            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
             // A zero result becomes null. Callers must handle a missing instance.
-            return (intPtr != IntPtr.Zero) ? new GameObject(intPtr2) : null;
+            return (intPtr != IntPtr.Zero) ? new GameObject(intPtr) : null;
         }
 
         [CallerCount(0)]
@@ -56,18 +53,17 @@ namespace ST.Scene.Components
         public unsafe bool _Create_b__5_0(SceneContext x)
         {
             Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr ptr = default(IntPtr);
             // The single argument slot holds the SceneContext pointer. A null context is passed as
             // a zero pointer, because the non-throwing conversion is used.
-            void** intPtr = stackalloc void*[1];
-            *intPtr = (void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(x);
-            IntPtr intPtr2 = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
+            void** arguments = stackalloc void*[1];
+            *arguments = (void*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(x);
+            IntPtr result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
                 PrefabFactoryAcrossScene.NativeMethodInfoPtr__Create_b__5_0_Private_Boolean_SceneContext_0,
-                Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out ptr);
-            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+                Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), arguments, out IntPtr exception);
+            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
             // The native result comes back boxed and is unboxed here as a bool. If an exception
             // was raised, control never reaches this line.
-            return *(bool*)(void*)Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(intPtr2);
+            return *(bool*)(void*)Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(result);
         }
 
         [CallerCount(0)]
@@ -76,16 +72,15 @@ namespace ST.Scene.Components
         public unsafe bool _Create_b__5_1(string y)
         {
             Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr ptr = default(IntPtr);
-            void** intPtr = stackalloc void*[1];
-            *intPtr = (void*)Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(y);
-            IntPtr intPtr2 = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
+            void** arguments = stackalloc void*[1];
+            *arguments = (void*)Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(y);
+            IntPtr result = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(
                 PrefabFactoryAcrossScene.NativeMethodInfoPtr__Create_b__5_1_Private_Boolean_String_0,
-                Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, out ptr);
-            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(ptr);
+                Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), arguments, out IntPtr exception);
+            Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
             // Unboxed the same way as _Create_b__5_0. The call must return a boxed bool, or this
             // read is invalid.
-            return *(bool*)(void*)Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(intPtr2);
+            return *(bool*)(void*)Il2CppInterop.Runtime.IL2CPP.il2cpp_object_unbox(result);
         }
 
         /// <summary>
