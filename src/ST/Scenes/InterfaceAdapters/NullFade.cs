@@ -121,11 +121,10 @@ public class NullFade : Il2CppSystem.Object
         public unsafe void MoveNext()
         {
             IntPtr exc;
-            IntPtr* temp = (IntPtr*)null;
             // The native MoveNext expects a pointer to the struct data, so the boxed object
             // pointer is unboxed first. Passing the box itself would make the method read the
             // object header as if it were struct fields.
-            IL2CPP.il2cpp_runtime_invoke(NullFade._FadeIn_d__0.NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)temp, out exc);
+            IL2CPP.il2cpp_runtime_invoke(NullFade._FadeIn_d__0.NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, out exc);
             // Turns a native exception reported through exc into a managed throw. Without this
             // check a failed MoveNext would go unnoticed.
             Il2CppException.RaiseExceptionIfNecessary(exc);
@@ -139,12 +138,11 @@ public class NullFade : Il2CppSystem.Object
         public unsafe void SetStateMachine(Il2CppSystem.Runtime.CompilerServices.IAsyncStateMachine stateMachine)
         {
             IntPtr exc;
-            IntPtr* num = stackalloc IntPtr[1];
-            *num = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)stateMachine);
-            IntPtr* temp = num;
+            IntPtr* arguments = stackalloc IntPtr[1];
+            *arguments = IL2CPP.Il2CppObjectBaseToPtr(stateMachine);
             // The struct data is unboxed here as in MoveNext. The argument array holds one slot,
             // the native pointer of stateMachine.
-            IL2CPP.il2cpp_runtime_invoke(NullFade._FadeIn_d__0.NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)temp, out exc);
+            IL2CPP.il2cpp_runtime_invoke(NullFade._FadeIn_d__0.NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)arguments, out exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
     }
@@ -233,8 +231,7 @@ public class NullFade : Il2CppSystem.Object
         public unsafe void MoveNext()
         {
             IntPtr exc;
-            IntPtr* temp = (IntPtr*)null;
-            IL2CPP.il2cpp_runtime_invoke(NullFade._FadeOut_d__1.NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)temp, out exc);
+            IL2CPP.il2cpp_runtime_invoke(NullFade._FadeOut_d__1.NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, out exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
 
@@ -246,10 +243,9 @@ public class NullFade : Il2CppSystem.Object
         public unsafe void SetStateMachine(Il2CppSystem.Runtime.CompilerServices.IAsyncStateMachine stateMachine)
         {
             IntPtr exc;
-            IntPtr* num = stackalloc IntPtr[1];
-            *num = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase)stateMachine);
-            IntPtr* temp = num;
-            IL2CPP.il2cpp_runtime_invoke(NullFade._FadeOut_d__1.NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)temp, out exc);
+            IntPtr* arguments = stackalloc IntPtr[1];
+            *arguments = IL2CPP.Il2CppObjectBaseToPtr(stateMachine);
+            IL2CPP.il2cpp_runtime_invoke(NullFade._FadeOut_d__1.NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)arguments, out exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
         }
     }
@@ -297,14 +293,13 @@ public class NullFade : Il2CppSystem.Object
     public virtual unsafe UniTask FadeIn()
     {
         IntPtr exc;
-        IntPtr* temp = (IntPtr*)null;
         // NullFade is a reference type, so its object pointer is passed as is, with no unboxing. A
         // null argument array means the method takes no parameters.
-        var num = IL2CPP.il2cpp_runtime_invoke(NullFade.NativeMethodInfoPtr_FadeIn_Public_Virtual_Final_New_UniTask_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)temp, out exc);
+        var result = IL2CPP.il2cpp_runtime_invoke(NullFade.NativeMethodInfoPtr_FadeIn_Public_Virtual_Final_New_UniTask_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
         // The native call returns a pointer, which is wrapped into a managed UniTask for the
         // caller to await.
-        return new UniTask(num);
+        return new UniTask(result);
     }
 
     //
@@ -315,11 +310,10 @@ public class NullFade : Il2CppSystem.Object
     public virtual unsafe UniTask FadeOut()
     {
         IntPtr exc;
-        IntPtr* temp = (IntPtr*)null;
         // Same call pattern as FadeIn, using the FadeOut method info.
-        var num = IL2CPP.il2cpp_runtime_invoke(NullFade.NativeMethodInfoPtr_FadeOut_Public_Virtual_Final_New_UniTask_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)temp, out exc);
+        var result = IL2CPP.il2cpp_runtime_invoke(NullFade.NativeMethodInfoPtr_FadeOut_Public_Virtual_Final_New_UniTask_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
-        return new UniTask(num);
+        return new UniTask(result);
     }
 
     //
@@ -334,8 +328,7 @@ public class NullFade : Il2CppSystem.Object
         // run the native constructor. This call must follow the allocation so the object is
         // initialised before use.
         IntPtr exc;
-        IntPtr* temp = (IntPtr*)null;
-        IL2CPP.il2cpp_runtime_invoke(NullFade.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this), (void**)temp, out exc);
+        IL2CPP.il2cpp_runtime_invoke(NullFade.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 }
