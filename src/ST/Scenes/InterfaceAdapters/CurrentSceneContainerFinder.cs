@@ -45,7 +45,7 @@ public class CurrentSceneContainerFinder : Il2CppSystem.Object
 		ptr2[2] = IL2CPP.ManagedStringToIl2Cpp(objectSceneContractName);
 		// The managed wrapper is allocated first by the chained constructor, then the native
 		// constructor runs on that same object.
-		IL2CPP.il2cpp_runtime_invoke((IntPtr)NativeMethodInfoPtr__ctor_Public_Void_SceneContextRegistry_String_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, out ptr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_SceneContextRegistry_String_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, out ptr);
 		// A native exception is rethrown here as a managed one, so a failed construction never
 		// returns silently.
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
@@ -60,7 +60,7 @@ public class CurrentSceneContainerFinder : Il2CppSystem.Object
 		nint ptr = default(nint);
 		IntPtr* ptr2 = stackalloc IntPtr[1];
 		*ptr2 = IL2CPP.ManagedStringToIl2Cpp(targetContractName);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke((IntPtr)NativeMethodInfoPtr_GetCustomContainer_Public_Virtual_Final_New_ICustomContainer_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, out ptr);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetCustomContainer_Public_Virtual_Final_New_ICustomContainer_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, out ptr);
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
 		// A zero native result means no container matched the contract name and maps to null
 		// rather than an empty wrapper.
@@ -74,10 +74,10 @@ public class CurrentSceneContainerFinder : Il2CppSystem.Object
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		nint ptr = default(nint);
 		// Parameterless native call, so no argument buffer is passed.
-		nint intPtr = IL2CPP.il2cpp_runtime_invoke((IntPtr)NativeMethodInfoPtr_GetBaseCombatContainer_Public_Virtual_Final_New_ICustomContainer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out ptr);
+		nint intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetBaseCombatContainer_Public_Virtual_Final_New_ICustomContainer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out ptr);
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
 		// Null when the base combat scene has no container registered.
-		return (nint)intPtr == 0 ? null : new ICustomContainer((IntPtr)intPtr);
+		return intPtr == 0 ? null : new ICustomContainer(intPtr);
 	}
 
 	[CallerCount(0)]
@@ -86,10 +86,10 @@ public class CurrentSceneContainerFinder : Il2CppSystem.Object
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		nint ptr = default(nint);
-		nint intPtr = IL2CPP.il2cpp_runtime_invoke((IntPtr)NativeMethodInfoPtr_GetObjectSceneContainer_Public_Virtual_Final_New_ICustomContainer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out ptr);
+		nint intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetObjectSceneContainer_Public_Virtual_Final_New_ICustomContainer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out ptr);
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
 		// Null when the object scene has no container registered.
-		return (nint)intPtr == 0 ? null : new ICustomContainer((IntPtr)intPtr);
+		return intPtr == 0 ? null : new ICustomContainer(intPtr);
 	}
 
 	/// <summary>

@@ -29,7 +29,7 @@ public class CustomContainer : Il2CppSystem.Object
 		*ptr2 = IL2CPP.Il2CppObjectBaseToPtr(diContainer);
 		// Runs the native constructor on the object allocated by the chained constructor, passing
 		// the container pointer.
-		IL2CPP.il2cpp_runtime_invoke((IntPtr)NativeMethodInfoPtr__ctor_Public_Void_DiContainer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, out ptr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_DiContainer_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, out ptr);
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
 	}
 
@@ -41,7 +41,7 @@ public class CustomContainer : Il2CppSystem.Object
 		nint ptr = default(nint);
 		// The generic method is instantiated per T through the nested store, so each T resolves
 		// its native handle only once.
-		nint ptr2 = IL2CPP.il2cpp_runtime_invoke((IntPtr)MethodInfoStoreGeneric_Resolve_Public_Virtual_Final_New_T_0<T>.Pointer, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out ptr);
+		nint ptr2 = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_Resolve_Public_Virtual_Final_New_T_0<T>.Pointer, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out ptr);
 		Il2CppException.RaiseExceptionIfNecessary(ptr);
 		// Converts the native result into T, whether T is a reference or a value type.
 		return IL2CPP.PointerToValueGeneric<T>(ptr2, false, true);
@@ -89,6 +89,6 @@ public class CustomContainer : Il2CppSystem.Object
 		/// Builds the native type for T, closes the generic method over it by reflection, then
 		/// takes the native method handle from the result.
 		/// </summary>
-		internal static nint Pointer = IL2CPP.il2cpp_method_get_from_reflection(IL2CPP.Il2CppObjectBaseToPtrNotNull(new Il2CppSystem.Reflection.MethodInfo(IL2CPP.il2cpp_method_get_object(NativeMethodInfoPtr_Resolve_Public_Virtual_Final_New_T_0, Il2CppClassPointerStore<CustomContainer>.NativeClassPtr)).MakeGenericMethod(new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[1] { Il2CppSystem.Type.internal_from_handle((IntPtr)IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T>.NativeClassPtr)) }))));
+		internal static nint Pointer = IL2CPP.il2cpp_method_get_from_reflection(IL2CPP.Il2CppObjectBaseToPtrNotNull(new Il2CppSystem.Reflection.MethodInfo(IL2CPP.il2cpp_method_get_object(NativeMethodInfoPtr_Resolve_Public_Virtual_Final_New_T_0, Il2CppClassPointerStore<CustomContainer>.NativeClassPtr)).MakeGenericMethod(new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[1] { Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T>.NativeClassPtr)) }))));
 	}
 }
