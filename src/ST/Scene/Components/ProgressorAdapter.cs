@@ -27,11 +27,11 @@ namespace ST.Scene.Components
         {
             // Throws a managed exception first if this wrapper no longer points at a native
             // object, so the invoke never runs against a zero pointer.
-            Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this);
+            Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             System.IntPtr exception;
             // The method takes no arguments, so the argument array is null. Whether the event
             // fires only once is decided inside the native method, not here.
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(ProgressorAdapter.NativeMethodInfoPtr_SendFirstLoadedEvent_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)null, out exception);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(ProgressorAdapter.NativeMethodInfoPtr_SendFirstLoadedEvent_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exception);
             // A native exception comes back through the out pointer and is rethrown here as a
             // managed one, after the native call has already run.
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
@@ -40,12 +40,12 @@ namespace ST.Scene.Components
         [Il2CppInterop.Common.Attributes.CallerCount(0)]
         public virtual unsafe void Report(float value)
         {
-            Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this);
+            Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // The one float argument is passed by its address, as value-type arguments are.
             System.IntPtr* arguments = stackalloc System.IntPtr[1];
             *arguments = (System.IntPtr)(&value);
             System.IntPtr exception;
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(ProgressorAdapter.NativeMethodInfoPtr_Report_Public_Virtual_Final_New_Void_Single_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)arguments, out exception);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(ProgressorAdapter.NativeMethodInfoPtr_Report_Public_Virtual_Final_New_Void_Single_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arguments, out exception);
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
@@ -54,7 +54,7 @@ namespace ST.Scene.Components
         public unsafe ProgressorAdapter() : this(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppInterop.Runtime.Il2CppClassPointerStore<ProgressorAdapter>.NativeClassPtr))
         {
             System.IntPtr exception;
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(ProgressorAdapter.NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)null, out exception);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(ProgressorAdapter.NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exception);
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
         }
         static ProgressorAdapter()
@@ -83,7 +83,7 @@ namespace ST.Scene.Components
         {
             get
             {
-                byte* field = (byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this).ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_progressor);
+                byte* field = (byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this).ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_progressor);
                 System.IntPtr value = *(System.IntPtr*)field;
                 // A zero pointer means the field is unset and maps to null. Otherwise each read
                 // builds a new wrapper, so two reads give different managed references to the same
@@ -92,37 +92,37 @@ namespace ST.Scene.Components
             }
             set
             {
-                System.IntPtr ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this);
+                System.IntPtr ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // The store goes through the GC write barrier so the collector sees the new
                 // reference. A plain pointer write could leave it unseen.
-                Il2CppInterop.Runtime.IL2CPP.il2cpp_gc_wbarrier_set_field(ptr, new System.IntPtr((byte*)ptr.ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_progressor)), Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)value));
+                Il2CppInterop.Runtime.IL2CPP.il2cpp_gc_wbarrier_set_field(ptr, new System.IntPtr((byte*)ptr.ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_progressor)), Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
         public unsafe UnityEngine.Events.UnityEvent loadedEvent
         {
             get
             {
-                byte* field = (byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this).ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_loadedEvent);
+                byte* field = (byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this).ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_loadedEvent);
                 System.IntPtr value = *(System.IntPtr*)field;
                 return value == System.IntPtr.Zero ? null : new UnityEngine.Events.UnityEvent(value);
             }
             set
             {
-                System.IntPtr ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this);
-                Il2CppInterop.Runtime.IL2CPP.il2cpp_gc_wbarrier_set_field(ptr, new System.IntPtr((byte*)ptr.ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_loadedEvent)), Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)value));
+                System.IntPtr ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                Il2CppInterop.Runtime.IL2CPP.il2cpp_gc_wbarrier_set_field(ptr, new System.IntPtr((byte*)ptr.ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_loadedEvent)), Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
         public unsafe bool isLoaded
         {
             get
             {
-                byte* ptr = (byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this).ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_isLoaded);
+                byte* ptr = (byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this).ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_isLoaded);
                 // Plain value copy with no barrier, because a bool holds no object reference.
                 return *(bool*)(ptr);
             }
             set
             {
-                byte* ptr = (byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this).ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_isLoaded);
+                byte* ptr = (byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this).ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(ProgressorAdapter.NativeFieldInfoPtr_isLoaded);
                 *(bool*)(ptr) = value;
             }
         }

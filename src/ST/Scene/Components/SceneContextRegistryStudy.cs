@@ -19,9 +19,9 @@ namespace ST.Scene.Components
         [Il2CppInterop.Common.Attributes.CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 880437, XrefRangeEnd = 880443, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
         public unsafe void Start()
         {
-            Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this);
+            Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             System.IntPtr exception;
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SceneContextRegistryStudy.NativeMethodInfoPtr_Start_Private_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)null, out exception);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SceneContextRegistryStudy.NativeMethodInfoPtr_Start_Private_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exception);
             // Rethrows any exception raised inside the native Start, so the failure surfaces in
             // the caller.
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
@@ -32,7 +32,7 @@ namespace ST.Scene.Components
         public unsafe SceneContextRegistryStudy() : this(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppInterop.Runtime.Il2CppClassPointerStore<SceneContextRegistryStudy>.NativeClassPtr))
         {
             System.IntPtr exception;
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SceneContextRegistryStudy.NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)null, out exception);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SceneContextRegistryStudy.NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exception);
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
         }
         static SceneContextRegistryStudy()
@@ -53,16 +53,16 @@ namespace ST.Scene.Components
         {
             get
             {
-                byte* field = (byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this).ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(SceneContextRegistryStudy.NativeFieldInfoPtr__sceneContextRegistry);
+                byte* field = (byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this).ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(SceneContextRegistryStudy.NativeFieldInfoPtr__sceneContextRegistry);
                 System.IntPtr value = *(System.IntPtr*)field;
                 // A zero pointer maps to null. Any other value gets a new wrapper on every read.
                 return value == System.IntPtr.Zero ? null : new Zenject.SceneContextRegistry(value);
             }
             set
             {
-                System.IntPtr ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this);
+                System.IntPtr ptr = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // Uses the GC write barrier so the collector tracks the assigned registry.
-                Il2CppInterop.Runtime.IL2CPP.il2cpp_gc_wbarrier_set_field(ptr, new System.IntPtr((byte*)ptr.ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(SceneContextRegistryStudy.NativeFieldInfoPtr__sceneContextRegistry)), Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)value));
+                Il2CppInterop.Runtime.IL2CPP.il2cpp_gc_wbarrier_set_field(ptr, new System.IntPtr((byte*)ptr.ToPointer() + (int)Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(SceneContextRegistryStudy.NativeFieldInfoPtr__sceneContextRegistry)), Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
     }
