@@ -22,7 +22,7 @@ namespace ST.Scenes.InterfaceAdapters
         public GameObject _instance;
         #endregion
 
-        #region Constructeurs
+        #region Methods
         public async virtual UniTask FadeOut()
         {
             // Every call instantiates a new overlay, so repeated fades stack overlays on the
