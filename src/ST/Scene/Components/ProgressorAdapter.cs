@@ -31,7 +31,7 @@ namespace ST.Scene.Components
             System.IntPtr exception;
             // The method takes no arguments, so the argument array is null. Whether the event
             // fires only once is decided inside the native method, not here.
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(ProgressorAdapter.NativeMethodInfoPtr_SendFirstLoadedEvent_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exception);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(ProgressorAdapter.NativeMethodInfoPtr_SendFirstLoadedEvent_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
             // A native exception comes back through the out pointer and is rethrown here as a
             // managed one, after the native call has already run.
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
@@ -54,7 +54,7 @@ namespace ST.Scene.Components
         public unsafe ProgressorAdapter() : this(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppInterop.Runtime.Il2CppClassPointerStore<ProgressorAdapter>.NativeClassPtr))
         {
             System.IntPtr exception;
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(ProgressorAdapter.NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exception);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(ProgressorAdapter.NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
         }
         static ProgressorAdapter()

@@ -21,7 +21,7 @@ namespace ST.Scene.Components
         {
             Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             System.IntPtr exception;
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SceneContextRegistryStudy.NativeMethodInfoPtr_Start_Private_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exception);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SceneContextRegistryStudy.NativeMethodInfoPtr_Start_Private_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
             // Rethrows any exception raised inside the native Start, so the failure surfaces in
             // the caller.
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
@@ -32,7 +32,7 @@ namespace ST.Scene.Components
         public unsafe SceneContextRegistryStudy() : this(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppInterop.Runtime.Il2CppClassPointerStore<SceneContextRegistryStudy>.NativeClassPtr))
         {
             System.IntPtr exception;
-            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SceneContextRegistryStudy.NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, out exception);
+            Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(SceneContextRegistryStudy.NativeMethodInfoPtr__ctor_Public_Void_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
         }
         static SceneContextRegistryStudy()
